@@ -367,7 +367,7 @@ namespace DalleRex
 		/// <summary>
 		/// Event Args for Flow units change
 		/// </summary>
-		public class FlowUnitsChangeEventArgs : EventArgs
+		public partial class FlowUnitsChangeEventArgs
 		{
 			private	string	m_strUnit;
 	

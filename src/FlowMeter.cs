@@ -525,7 +525,7 @@ namespace DalleRex
 	        /// <summary>
 	        /// Carries the same meter object the control edits, not a copy.
 	        /// </summary>
-	        public class MeterChangeEventArgs : EventArgs
+	        public partial class MeterChangeEventArgs
 	        {
 		        private	DalleRex.PrimeLogControl.FlowMeter	m_objMeter;
 	
@@ -543,7 +543,7 @@ namespace DalleRex
 		        }
 	        }
 
-	        public class LowFlowEventArgs : EventArgs
+	        public partial class LowFlowEventArgs
 	        {
 		        private	bool	m_blnLowFlow;
 	

@@ -6,7 +6,7 @@ namespace DalleRex.PrimeLogApplications
     /// Carries both the new and the previous flow and volume unit names, so handlers can convert
     /// values they already hold.
     /// </summary>
-    public class FlowUnitsChangeEventArgs : BaseEventArgs
+    public partial class FlowUnitsChangeEventArgs : BaseEventArgs
     {
         private string m_flowUnits;
         private string m_oldFlowUnits;

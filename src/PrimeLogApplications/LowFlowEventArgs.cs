@@ -5,7 +5,7 @@ namespace DalleRex.PrimeLogApplications
     /// <summary>
     /// Reports a low-flow state change for the meter at index imeter; value holds the new state.
     /// </summary>
-    public class LowFlowEventArgs : BaseEventArgs
+    public partial class LowFlowEventArgs : BaseEventArgs
     {
         private int m_imeter;
         private bool m_value;

@@ -5,7 +5,7 @@ namespace DalleRex.PrimeLogApplications
     /// <summary>
     /// Carries the meter index and value both after and before a change.
     /// </summary>
-    public class MeterChangeEventArgs : BaseEventArgs
+    public partial class MeterChangeEventArgs : BaseEventArgs
     {
         private int m_imeter;
         private float m_meter;
