@@ -330,12 +330,12 @@ namespace DalleRex
 			
 			        m_flowMeter.SensorNumber = PLUtility.Instance.FlowMeterNameToSensorNumber(strName);
 			
-			        // When the meter changes, fCal takes the DefaultFCAL of the sensor looked up
-			        // by the previous number. It stays 0 when no sensor is found. When the meter
-			        // is unchanged, the stored FCAL is kept.
+			        // When the meter changes, fCal takes the DefaultFCAL of the newly chosen
+			        // sensor. It stays 0 when no sensor is found. When the meter is unchanged,
+			        // the stored FCAL is kept.
 			        if (nCurrentSensorNum != m_flowMeter.SensorNumber)
 			        {
-                        DalleRex.PrimeLogControl.Sensors.sFlowMeter tmpSensor = PLUtility.Instance.FlowMeterUsingSensorNumber(nCurrentSensorNum);
+                        DalleRex.PrimeLogControl.Sensors.sFlowMeter tmpSensor = PLUtility.Instance.FlowMeterUsingSensorNumber(m_flowMeter.SensorNumber);
 
                         if (tmpSensor != null)
                         {
