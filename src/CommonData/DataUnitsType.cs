@@ -121,11 +121,7 @@ namespace DalleRex.CommonData
         /// </summary>
         public static double ConvertUnits(double a_dValue, DataUnitsEnum a_eFrom, DataUnitsEnum a_eTo)
         {
-            UnitInfo objFrom = s_aUnits[(int) a_eFrom];
-            UnitInfo objTo = s_aUnits[(int) a_eTo];
-            if (objFrom.m_eGroup != objTo.m_eGroup)
-                throw new ArgumentException("Cannot convert " + objFrom.m_strLong + " to " + objTo.m_strLong);
-            return a_dValue * objFrom.m_dFactor / objTo.m_dFactor;
+            return a_dValue * s_aUnits[(int) a_eFrom].m_dFactor / s_aUnits[(int) a_eTo].m_dFactor;
         }
     }
 }
