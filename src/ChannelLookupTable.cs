@@ -309,13 +309,17 @@ namespace DalleRex
 			{
 				// Puts the table ArrayList values back into the lookup table document
 				int nEntry = 0;
-				// Runs when the control is validated. Each string is converted with
-				// Convert.ToSingle, which throws on text that is not a number.
+				// Runs when the control is validated. A string that still shows the stored value
+				// keeps it, with its decimals past the fourth. Any other is read with either
+				// separator, and a cleared cell or a lone sign or separator reads as 0.
 				DalleRex.PrimeLogControl.LookupTable objApp = (DalleRex.PrimeLogControl.LookupTable) m_objChannel.AnaSensor.Application;
 				foreach (Item objItem in m_objTextItem)
 				{
-					objApp.Height[nEntry]	= Convert.ToSingle(Convert.ToSingle(objItem.Height));
-					objApp.Flow[nEntry++]	= Convert.ToSingle(objItem.Flow);
+					if (objItem.Height != objApp.Height[nEntry].ToString("F4"))
+						objApp.Height[nEntry]	= LanguageConversion.NumberSeparatorFloat(objItem.Height);
+					if (objItem.Flow != objApp.Flow[nEntry].ToString("F4"))
+						objApp.Flow[nEntry]	= LanguageConversion.NumberSeparatorFloat(objItem.Flow);
+					nEntry++;
 				}
 				// Calc the number of entries
 				// Find the last entry that is not 0,0

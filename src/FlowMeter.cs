@@ -345,10 +345,11 @@ namespace DalleRex
 			        else
 				        fCal = m_flowMeter.FCAL;
 							
-			        // Writing the text runs comboFCal_TextChanged, which can flip the low-flow box
-			        // and so raise LowFlowEventHandler. m_flowMeter.FCAL itself changes only when
+			        // The text is in the chosen FCAL units, as UpdateFCALText writes it. Writing it
+			        // runs comboFCal_TextChanged, which can flip the low-flow box and so raise
+			        // LowFlowEventHandler. m_flowMeter.FCAL itself changes only when
 			        // comboFCal_Update later parses the text.
-			        comboFCal.Text = fCal.ToString("F2");
+			        comboFCal.Text = comboFCALUnits.SelectedIndex.Equals(1) ? DataUnitsType.ConvertUnits(fCal, DataUnitsEnum.DATAUNITS_PULSES_COUNT, DataUnitsEnum.DATAUNITS_C).ToString("F2") : fCal.ToString("F2");
 			
 			        // FlowTotalIndex is stored in pulses and is converted to the chosen total
 			        // units only for display.
@@ -381,7 +382,12 @@ namespace DalleRex
                     double dbFCAL;
                     // Text that does not parse leaves the stored FCAL unchanged. Validation is
                     // never cancelled, so focus can still leave the box.
-                    if (!double.TryParse(comboFCal.Text, out dbFCAL))
+                    if (!LanguageConversion.TryNumberSeparatorDouble(comboFCal.Text, out dbFCAL))
+                        return;
+                    // Text that still shows the stored FCAL, as UpdateFCALText writes it, keeps the
+                    // FCAL with the decimals that the box does not show.
+                    string strShown = comboFCALUnits.SelectedIndex.Equals(1) ? DataUnitsType.ConvertUnits(m_flowMeter.FCAL, DataUnitsEnum.DATAUNITS_PULSES_COUNT, DataUnitsEnum.DATAUNITS_C).ToString("F2") : m_flowMeter.FCAL.ToString("F2");
+                    if (comboFCal.Text == strShown)
                         return;
                     // Units index 1 means the text is in the alternate units, so it is converted
                     // back to pulses. The stored FCAL is always in pulses.
@@ -403,6 +409,10 @@ namespace DalleRex
                 {
                     double newtotalRollOverValue;
                     if (!double.TryParse(textFlowTotalIndex.Text, out newtotalRollOverValue))
+                        return;
+                    // Text that still shows the stored index, rounded to whole display units,
+                    // keeps the pulses that it does not show.
+                    if (Math.Abs(newtotalRollOverValue - DataUnitsType.ConvertUnits(m_flowMeter.FlowTotalIndex, DataUnitsEnum.DATAUNITS_PULSES_COUNT, (DataUnitsEnum)m_flowMeter.FlowTotalIndexUnits)) <= 0.5)
                         return;
                     // Runs on Validated, not on every keystroke. The typed value is converted back
                     // to pulses and rounded to a whole count. Unparseable text leaves the stored
@@ -474,14 +484,14 @@ namespace DalleRex
                                 double dValue = 0.0;
                                 // Unparseable partial text, such as a lone minus sign while
                                 // typing, leaves the box unchanged.
-                                if (double.TryParse(comboFCal.Text, out dValue))
+                                if (LanguageConversion.TryNumberSeparatorDouble(comboFCal.Text, out dValue))
                                     chkLowFlows.Checked = dValue >= 100;
                             }
                             break;
                         case 1:
                             {
                                 double dValue = 0.0;
-                                if (double.TryParse(comboFCal.Text, out dValue))
+                                if (LanguageConversion.TryNumberSeparatorDouble(comboFCal.Text, out dValue))
                                     chkLowFlows.Checked = dValue >= DataUnitsType.ConvertUnits(100.0, DataUnitsEnum.DATAUNITS_PULSES_COUNT, DataUnitsEnum.DATAUNITS_C);
                             }
                             break;

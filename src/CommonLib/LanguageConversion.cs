@@ -9,11 +9,23 @@ namespace DalleRex.CommonLib
     public class LanguageConversion
     {
         /// <summary>
-        /// The float for text typed with '.' or ',' as its decimal separator.
+        /// The float for text typed with '.' or ',' as its decimal separator. Text that holds no
+        /// number, such as a cleared box or a lone sign or separator, reads as 0.
         /// </summary>
         public static float NumberSeparatorFloat(string a_strText)
         {
-            return Single.Parse(a_strText.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture);
+            float fValue;
+            Single.TryParse(a_strText.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out fValue);
+            return fValue;
+        }
+
+        /// <summary>
+        /// Reads text typed with '.' or ',' as its decimal separator; false when it holds no
+        /// number.
+        /// </summary>
+        public static bool TryNumberSeparatorDouble(string a_strText, out double a_dValue)
+        {
+            return Double.TryParse(a_strText.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out a_dValue);
         }
     }
 }

@@ -525,8 +525,9 @@ namespace DalleRex.PrimeLogApplications
 		private void textB_TextChanged(object sender, System.EventArgs e)
 		{
 			// An empty box leaves the model value unchanged, and the refresh below then writes the
-			// old value back into the box.
-			if(textB.Text != "")
+			// old value back into the box. So does a box that still shows the model value, whose
+			// further decimals are kept.
+			if(textB.Text != "" && textB.Text != String.Format("{0,2:F2}", m_constRectWeir.ChannelWidth))
 				m_constRectWeir.ChannelWidth = LanguageConversion.NumberSeparatorFloat(textB.Text);
 			
 			PopulateControl();
@@ -534,7 +535,7 @@ namespace DalleRex.PrimeLogApplications
 
 		private void textbb_TextChanged(object sender, System.EventArgs e)
 		{
-			if(textbb.Text != "")
+			if(textbb.Text != "" && textbb.Text != String.Format("{0,2:F2}", m_constRectWeir.NotchWidth))
 				m_constRectWeir.NotchWidth = LanguageConversion.NumberSeparatorFloat(textbb.Text);
 			
 			PopulateControl();
@@ -542,7 +543,7 @@ namespace DalleRex.PrimeLogApplications
 
 		private void textp_TextChanged(object sender, System.EventArgs e)
 		{
-			if(textp.Text != "")
+			if(textp.Text != "" && textp.Text != String.Format("{0,2:F2}", m_constRectWeir.CrestHeight))
 				m_constRectWeir.CrestHeight = LanguageConversion.NumberSeparatorFloat(textp.Text);
 			
 			PopulateControl();
@@ -550,7 +551,7 @@ namespace DalleRex.PrimeLogApplications
 
 		private void textHMax_TextChanged(object sender, System.EventArgs e)
 		{
-			if(textHMax.Text != "")
+			if(textHMax.Text != "" && textHMax.Text != String.Format("{0,2:F2}", m_constRectWeir.MaxHead))
 				m_constRectWeir.MaxHead = LanguageConversion.NumberSeparatorFloat(textHMax.Text);
 			
 			PopulateControl();
@@ -558,7 +559,7 @@ namespace DalleRex.PrimeLogApplications
 
 		private void textHMin_TextChanged(object sender, System.EventArgs e)
 		{
-			if(textHMin.Text != "")
+			if(textHMin.Text != "" && textHMin.Text != String.Format("{0,2:F2}", m_constRectWeir.MinHead))
 				m_constRectWeir.MinHead = LanguageConversion.NumberSeparatorFloat(textHMin.Text);
 			
 			PopulateControl();

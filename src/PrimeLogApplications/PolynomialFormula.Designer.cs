@@ -278,7 +278,7 @@ namespace DalleRex.PrimeLogApplications {
 
         private void textA_TextChanged(object sender, System.EventArgs e)
         {
-            if (textA.Text != "")
+            if (textA.Text != "" && textA.Text != string.Format("{0,2:F2}", m_polynomialFormula.A))
             {
                 m_polynomialFormula.A = DalleRex.CommonLib.LanguageConversion.NumberSeparatorFloat(textA.Text);
             }
@@ -287,7 +287,7 @@ namespace DalleRex.PrimeLogApplications {
 
         private void textB_TextChanged(object sender, System.EventArgs e)
         {
-            if (textB.Text != "")
+            if (textB.Text != "" && textB.Text != string.Format("{0,2:F2}", m_polynomialFormula.B))
             {
                 m_polynomialFormula.B = DalleRex.CommonLib.LanguageConversion.NumberSeparatorFloat(textB.Text);
             }
@@ -296,7 +296,7 @@ namespace DalleRex.PrimeLogApplications {
 
         private void textC_TextChanged(object sender, System.EventArgs e)
         {
-            if (textC.Text != "")
+            if (textC.Text != "" && textC.Text != string.Format("{0,2:F2}", m_polynomialFormula.C))
             {
                 m_polynomialFormula.C = DalleRex.CommonLib.LanguageConversion.NumberSeparatorFloat(textC.Text);
             }
@@ -305,7 +305,7 @@ namespace DalleRex.PrimeLogApplications {
 
         private void textD_TextChanged(object sender, System.EventArgs e)
         {
-            if (textD.Text != "")
+            if (textD.Text != "" && textD.Text != string.Format("{0,2:F2}", m_polynomialFormula.D))
             {
                 m_polynomialFormula.D = DalleRex.CommonLib.LanguageConversion.NumberSeparatorFloat(textD.Text);
             }
@@ -314,7 +314,7 @@ namespace DalleRex.PrimeLogApplications {
 
         private void textn_TextChanged(object sender, System.EventArgs e)
         {
-            if (textn.Text != "")
+            if (textn.Text != "" && textn.Text != string.Format("{0,2:F2}", m_polynomialFormula.N))
             {
                 m_polynomialFormula.N = DalleRex.CommonLib.LanguageConversion.NumberSeparatorFloat(textn.Text);
             }
@@ -323,7 +323,7 @@ namespace DalleRex.PrimeLogApplications {
 
         private void textHMin_TextChanged(object sender, System.EventArgs e)
         {
-            if (textHMin.Text != "")
+            if (textHMin.Text != "" && textHMin.Text != string.Format("{0,2:F2}", m_polynomialFormula.MinHead))
             {
                 m_polynomialFormula.MinHead = DalleRex.CommonLib.LanguageConversion.NumberSeparatorFloat(textHMin.Text);
             }
@@ -332,7 +332,7 @@ namespace DalleRex.PrimeLogApplications {
 
         private void textHMax_TextChanged(object sender, System.EventArgs e)
         {
-            if (textHMax.Text != "")
+            if (textHMax.Text != "" && textHMax.Text != string.Format("{0,2:F2}", m_polynomialFormula.MaxHead))
             {
                 m_polynomialFormula.MaxHead = DalleRex.CommonLib.LanguageConversion.NumberSeparatorFloat(textHMax.Text);
             }

@@ -120,7 +120,7 @@ namespace DalleRex.PrimeLogApplications {
         }
 
         private void textFlowRate_TextChanged(object sender, System.EventArgs e) {
-            if (textFlowRate.Text != "")
+            if (textFlowRate.Text != "" && textFlowRate.Text != string.Format("{0,2:F2}", m_Pump.FlowRate))
             {
                 m_Pump.FlowRate = DalleRex.CommonLib.LanguageConversion.NumberSeparatorFloat(
                     textFlowRate.Text);

@@ -100,9 +100,9 @@ namespace DalleRex.PrimeLogApplications {
                 e.Handled = DalleRex.CommonLib.PWKeyPress.Validate(sender as System.Windows.Forms.TextBox, e.KeyChar);
         }
         private void cboHeightPerTip_SelectedIndexChanged(object sender, System.EventArgs e) {
-            if (this.cboHeightPerTip.Text != "")
+            if (this.cboHeightPerTip.Text != "" && this.cboHeightPerTip.Text != string.Format("{0,2:F2}", m_RainGauge.HeightPerTip))
             {
-                m_RainGauge.HeightPerTip = Convert.ToSingle(cboHeightPerTip.Text);
+                m_RainGauge.HeightPerTip = DalleRex.CommonLib.LanguageConversion.NumberSeparatorFloat(cboHeightPerTip.Text);
             }
             PopulateControl(m_RainGauge);
         }

@@ -255,10 +255,11 @@ namespace DalleRex.PrimeLogApplications {
 
 		/// <summary>
 		/// Runs on Validated, after focus leaves the box. Empty text keeps the old value, and the
-		/// repopulate then writes that value back into the box.
+		/// repopulate then writes that value back into the box. Text that still shows the stored
+		/// value keeps it too, with the decimals the box does not show.
 		/// </summary>
 		private void textb_Update(object sender, System.EventArgs e) {
-			if (textb.Text != "") {
+			if (textb.Text != "" && textb.Text != String.Format("{0,2:F2}", m_rectWeir.Width)) {
 				m_rectWeir.Width = CommonLib.LanguageConversion.NumberSeparatorFloat(textb.Text);
 			}
 			// Repopulating refreshes the ratio after any field changes and rewrites every box in
@@ -267,21 +268,21 @@ namespace DalleRex.PrimeLogApplications {
 		}
 
 		private void textp_Update(object sender, System.EventArgs e) {
-			if (textp.Text != "") {
+			if (textp.Text != "" && textp.Text != String.Format("{0,2:F2}", m_rectWeir.CrestHeight)) {
 				m_rectWeir.CrestHeight = CommonLib.LanguageConversion.NumberSeparatorFloat(textp.Text);
 			}
 			PopulateControl();
 		}
 
 		private void textHMax_Update(object sender, System.EventArgs e) {
-			if (textHMax.Text != "") {
+			if (textHMax.Text != "" && textHMax.Text != String.Format("{0,2:F2}", m_rectWeir.MaxHead)) {
 				m_rectWeir.MaxHead = CommonLib.LanguageConversion.NumberSeparatorFloat(textHMax.Text);
 			}
 			PopulateControl();
 		}
 
 		private void textHMin_Update(object sender, System.EventArgs e) {
-			if (textHMin.Text != "") {
+			if (textHMin.Text != "" && textHMin.Text != String.Format("{0,2:F2}", m_rectWeir.MinHead)) {
 				m_rectWeir.MinHead = CommonLib.LanguageConversion.NumberSeparatorFloat(textHMin.Text);
 			}
 			PopulateControl();

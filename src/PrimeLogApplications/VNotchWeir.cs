@@ -239,11 +239,12 @@ namespace DalleRex.PrimeLogApplications
 
         /// <summary>
         /// Runs on Validated, not on each keystroke. An empty box leaves the stored value unchanged
-        /// and repopulating puts the old value back.
+        /// and repopulating puts the old value back. So does a box that still shows the stored
+        /// value, whose further decimals are kept.
         /// </summary>
         private void textB_TextChanged(object sender, EventArgs e)
         {
-            if (this.textB.Text != "")
+            if (this.textB.Text != "" && this.textB.Text != string.Format("{0,2:F2}", m_vNotchWeir.ChannelWidth))
             {
                 m_vNotchWeir.ChannelWidth = CommonLib.LanguageConversion.NumberSeparatorFloat(this.textB.Text);
             }
@@ -252,7 +253,7 @@ namespace DalleRex.PrimeLogApplications
 
         private void textTheta_TextChanged(object sender, EventArgs e)
         {
-            if (this.textTheta.Text != "")
+            if (this.textTheta.Text != "" && this.textTheta.Text != string.Format("{0,2:F2}", m_vNotchWeir.NotchAngle))
             {
                 m_vNotchWeir.NotchAngle = CommonLib.LanguageConversion.NumberSeparatorFloat(this.textTheta.Text);
             }
@@ -264,7 +265,7 @@ namespace DalleRex.PrimeLogApplications
         /// </summary>
         private void textp_TextChanged(object sender, EventArgs e)
         {
-            if (this.textp.Text != "")
+            if (this.textp.Text != "" && this.textp.Text != string.Format("{0,2:F2}", m_vNotchWeir.CrestHeight))
             {
                 m_vNotchWeir.CrestHeight = CommonLib.LanguageConversion.NumberSeparatorFloat(this.textp.Text);
             }
@@ -273,7 +274,7 @@ namespace DalleRex.PrimeLogApplications
 
         private void textHMax_TextChanged(object sender, EventArgs e)
         {
-            if (this.textHMax.Text != "")
+            if (this.textHMax.Text != "" && this.textHMax.Text != string.Format("{0,2:F2}", m_vNotchWeir.MaxHead))
             {
                 m_vNotchWeir.MaxHead = CommonLib.LanguageConversion.NumberSeparatorFloat(this.textHMax.Text);
             }
@@ -282,7 +283,7 @@ namespace DalleRex.PrimeLogApplications
 
         private void textHMin_TextChanged(object sender, EventArgs e)
         {
-            if (this.textHMin.Text != "")
+            if (this.textHMin.Text != "" && this.textHMin.Text != string.Format("{0,2:F2}", m_vNotchWeir.MinHead))
             {
                 m_vNotchWeir.MinHead = CommonLib.LanguageConversion.NumberSeparatorFloat(this.textHMin.Text);
             }

@@ -271,8 +271,8 @@ namespace DalleRex.PrimeLogApplications {
 		/// </summary>
 		private void textCv_TextChanged(object sender, System.EventArgs e) {
 			// An empty box keeps the previous coefficient, and the repopulate that follows
-			// restores its text.
-			if (textCv.Text != "") {
+			// restores its text. A box that still shows the coefficient keeps it with its full value.
+			if (textCv.Text != "" && textCv.Text != String.Format("{0,2:F2}", m_venturiChannel.CoeffInVel)) {
 				m_venturiChannel.CoeffInVel = CommonLib.LanguageConversion.NumberSeparatorFloat(textCv.Text);
 			}
 			// Repopulating reformats all five boxes, so every entry is displayed in the same
@@ -281,28 +281,28 @@ namespace DalleRex.PrimeLogApplications {
 		}
 
 		private void textCd_TextChanged(object sender, System.EventArgs e) {
-			if (textCd.Text != "") {
+			if (textCd.Text != "" && textCd.Text != String.Format("{0,2:F2}", m_venturiChannel.CoeffWallFric)) {
 				m_venturiChannel.CoeffWallFric = CommonLib.LanguageConversion.NumberSeparatorFloat(textCd.Text);
 			}
 			PopulateControl();
 		}
 
 		private void textb_TextChanged(object sender, System.EventArgs e) {
-			if (textb.Text != "") {
+			if (textb.Text != "" && textb.Text != String.Format("{0,2:F2}", m_venturiChannel.ChannelWidth)) {
 				m_venturiChannel.ChannelWidth = CommonLib.LanguageConversion.NumberSeparatorFloat(textb.Text);
 			}
 			PopulateControl();
 		}
 
 		private void textHMin_TextChanged(object sender, System.EventArgs e) {
-			if (textHMin.Text != "") {
+			if (textHMin.Text != "" && textHMin.Text != String.Format("{0,2:F2}", m_venturiChannel.MinHead)) {
 				m_venturiChannel.MinHead = CommonLib.LanguageConversion.NumberSeparatorFloat(textHMin.Text);
 			}
 			PopulateControl();
 		}
 
 		private void textHMax_TextChanged(object sender, System.EventArgs e) {
-			if (textHMax.Text != "") {
+			if (textHMax.Text != "" && textHMax.Text != String.Format("{0,2:F2}", m_venturiChannel.MaxHead)) {
 				m_venturiChannel.MaxHead = CommonLib.LanguageConversion.NumberSeparatorFloat(textHMax.Text);
 			}
 			PopulateControl();

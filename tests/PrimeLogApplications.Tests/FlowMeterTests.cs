@@ -68,6 +68,8 @@ namespace DalleRex.PrimeLogApplications.Tests
                 objPanel.PopulateControl(objMeter, false);
                 objHost.Enter("comboFCal", "2.5");
                 Assert.Equal(2.5f, objMeter.FCAL);
+                objHost.Enter("comboFCal", "10,5");
+                Assert.Equal(10.5f, objMeter.FCAL);
                 ((CheckBox) objHost["chkLowFlows"]).Checked = true;
                 Assert.True(objMeter.LowFlows);
                 Assert.Equal(new bool[] { true }, objLowFlows);
@@ -78,11 +80,14 @@ namespace DalleRex.PrimeLogApplications.Tests
         public void AFlowTotalIndexIsStoredInPulsesAndShownInTheHostsUnits()
         {
             DalleRex.PrimeLogControl.FlowMeter objMeter = new DalleRex.PrimeLogControl.FlowMeter();
+            objMeter.FlowTotalIndex = 2345.0;
             FlowMeter objPanel = new FlowMeter();
             using (PanelHost objHost = new PanelHost(objPanel))
             {
                 objPanel.PopulateControl(objMeter, false);
                 objPanel.UpdateFlowTotalIndexUnits(new DataUnitsType(DataUnitsEnum.DATAUNITS_CUBIC_METRES));
+                objHost.Enter("textFlowTotalIndex", "2");
+                Assert.Equal(2345.0, objMeter.FlowTotalIndex);
                 objHost.Enter("textFlowTotalIndex", "3");
                 Assert.Equal(3000.0, objMeter.FlowTotalIndex);
                 objPanel.UpdateFlowTotalIndexUnits(new DataUnitsType(DataUnitsEnum.DATAUNITS_PULSES_COUNT));
@@ -126,9 +131,13 @@ namespace DalleRex.PrimeLogApplications.Tests
                     Assert.Equal("7.06", objHost["comboFCal"].Text);
                     CheckBox objLowFlows = (CheckBox) objHost["chkLowFlows"];
                     Assert.True(objLowFlows.Checked);
+                    objHost.Enter("comboFCal", "7.06");
+                    Assert.Equal(200.0f, objMeter.FCAL);
                     objHost.Enter("comboFCal", "1");
                     Assert.Equal(28.316846f, objMeter.FCAL, 4);
                     Assert.False(objLowFlows.Checked);
+                    Combo(objHost, "comboMeterType").SelectedIndex = 1;
+                    Assert.Equal("0.35", objHost["comboFCal"].Text);
                 }
             }
             finally

@@ -21,6 +21,8 @@ namespace DalleRex.PrimeLogApplications.Tests
         public void EditedRowsAreWrittenBackWhenThePanelIsValidated()
         {
             m_objTable.Height[0] = 1.5f;
+            m_objTable.Flow[0] = 2f;
+            m_objTable.Height[1] = 0.12345f;
             using (PanelHost objHost = new PanelHost(m_objPanel))
             {
                 m_objPanel.PopulateControl(m_objChannel);
@@ -30,7 +32,10 @@ namespace DalleRex.PrimeLogApplications.Tests
                 Assert.Equal("128", objGrid[127, 0]);
                 objGrid[2, 1] = "0.25";
                 objGrid[2, 2] = "12";
+                objGrid[0, 2] = "";
                 ((Form) m_objPanel.Parent).ValidateChildren();
+                Assert.Equal(0f, m_objTable.Flow[0]);
+                Assert.Equal(0.12345f, m_objTable.Height[1]);
                 Assert.Equal(0.25f, m_objTable.Height[2]);
                 Assert.Equal(12f, m_objTable.Flow[2]);
                 Assert.Equal(3, m_objTable.Entries);

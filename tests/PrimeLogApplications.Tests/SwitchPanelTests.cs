@@ -39,7 +39,7 @@ namespace DalleRex.PrimeLogApplications.Tests
         }
 
         [Fact]
-        public void RainGaugeTakesTheHeightPerTipChosenFromItsList()
+        public void RainGaugeTakesTheHeightPerTipChosenFromItsListOrTypedWithEitherSeparator()
         {
             DalleRex.PrimeLogControl.RainGauge objGauge = new DalleRex.PrimeLogControl.RainGauge();
             RainGauge objPanel = new RainGauge();
@@ -51,6 +51,10 @@ namespace DalleRex.PrimeLogApplications.Tests
                 objHeightPerTip.SelectedIndex = 2;
                 Assert.Equal(0.5f, objGauge.HeightPerTip);
                 Assert.Equal("0.50", objHeightPerTip.Text);
+                objHost.Enter("cboHeightPerTip", "0,25");
+                Assert.Equal(0.25f, objGauge.HeightPerTip);
+                objHost.Enter("cboHeightPerTip", ".");
+                Assert.Equal(0f, objGauge.HeightPerTip);
             }
         }
 

@@ -1,3 +1,6 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
 using DalleRex.PrimeLogControl;
 using Xunit;
 
@@ -85,7 +88,7 @@ namespace DalleRex.PrimeLogApplications.Tests
         }
 
         [Fact]
-        public void AnEmptyBoxKeepsTheValueAndAZeroCrestLeavesHMaxOverPEmpty()
+        public void AnEmptyBoxKeepsTheValueALoneSignIsZeroAndAZeroCrestLeavesHMaxOverPEmpty()
         {
             RectangularWeir objWeir = new RectangularWeir();
             objWeir.Width = 1.25f;
@@ -98,6 +101,44 @@ namespace DalleRex.PrimeLogApplications.Tests
                 objHost.Enter("textb", "");
                 Assert.Equal(1.25f, objWeir.Width);
                 Assert.Equal("1.25", objHost["textb"].Text);
+                objHost.Enter("textb", "-");
+                Assert.Equal(0f, objWeir.Width);
+            }
+        }
+
+        [Fact]
+        public void LeavingABoxUntouchedKeepsTheDecimalsItDoesNotShow()
+        {
+            AssertUntouchedBoxesKeepTheirValues(new RectWeir(), new RectangularWeir());
+            AssertUntouchedBoxesKeepTheirValues(new ConstRectWeir(), new ConstrictedRectangularWeir());
+            AssertUntouchedBoxesKeepTheirValues(new VNotchWeir(), new DalleRex.PrimeLogControl.VNotchWeir());
+            AssertUntouchedBoxesKeepTheirValues(new VenturiChannel(), new DalleRex.PrimeLogControl.VenturiChannel());
+            AssertUntouchedBoxesKeepTheirValues(new PolynomialFormula(), new DalleRex.PrimeLogControl.PolynomialFormula());
+            AssertUntouchedBoxesKeepTheirValues(new Pump(), new DalleRex.PrimeLogControl.Pump());
+            AssertUntouchedBoxesKeepTheirValues(new RainGauge(), new DalleRex.PrimeLogControl.RainGauge());
+        }
+
+        /// <summary>
+        /// Gives each float of the document a third decimal, which the boxes do not show, fills
+        /// the panel and tabs through each of its boxes without typing.
+        /// </summary>
+        private static void AssertUntouchedBoxesKeepTheirValues(Control a_objPanel, object a_objDocument)
+        {
+            PropertyInfo[] aobjFloats = Array.FindAll(a_objDocument.GetType().GetProperties(),
+                delegate(PropertyInfo a_objProperty) { return a_objProperty.PropertyType == typeof(float); });
+            for (int ii = 0; ii < aobjFloats.Length; ii++)
+                aobjFloats[ii].SetValue(a_objDocument, 0.125f + ii, null);
+            using (PanelHost objHost = new PanelHost(a_objPanel))
+            {
+                a_objPanel.GetType().GetMethod("PopulateControl", new Type[] { a_objDocument.GetType() })
+                    .Invoke(a_objPanel, new object[] { a_objDocument });
+                foreach (Control objBox in a_objPanel.Controls)
+                {
+                    if ((objBox is TextBox && !((TextBox) objBox).ReadOnly) || objBox is ComboBox)
+                        objHost.Enter(objBox.Name, objBox.Text);
+                }
+                for (int ii = 0; ii < aobjFloats.Length; ii++)
+                    Assert.Equal(0.125f + ii, (float) aobjFloats[ii].GetValue(a_objDocument, null));
             }
         }
     }
