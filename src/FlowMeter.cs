@@ -349,7 +349,7 @@ namespace DalleRex
 			        // runs comboFCal_TextChanged, which can flip the low-flow box and so raise
 			        // LowFlowEventHandler. m_flowMeter.FCAL itself changes only when
 			        // comboFCal_Update later parses the text.
-			        comboFCal.Text = comboFCALUnits.SelectedIndex.Equals(1) ? DataUnitsType.ConvertUnits(fCal, DataUnitsEnum.DATAUNITS_PULSES_COUNT, DataUnitsEnum.DATAUNITS_C).ToString("F2") : fCal.ToString("F2");
+			        comboFCal.Text = FCALText(fCal);
 			
 			        // FlowTotalIndex is stored in pulses and is converted to the chosen total
 			        // units only for display.
@@ -386,8 +386,7 @@ namespace DalleRex
                         return;
                     // Text that still shows the stored FCAL, as UpdateFCALText writes it, keeps the
                     // FCAL with the decimals that the box does not show.
-                    string strShown = comboFCALUnits.SelectedIndex.Equals(1) ? DataUnitsType.ConvertUnits(m_flowMeter.FCAL, DataUnitsEnum.DATAUNITS_PULSES_COUNT, DataUnitsEnum.DATAUNITS_C).ToString("F2") : m_flowMeter.FCAL.ToString("F2");
-                    if (comboFCal.Text == strShown)
+                    if (comboFCal.Text == FCALText(m_flowMeter.FCAL))
                         return;
                     // Units index 1 means the text is in the alternate units, so it is converted
                     // back to pulses. The stored FCAL is always in pulses.
@@ -522,6 +521,15 @@ namespace DalleRex
                         default:
                             break;
                     }
+                }
+
+                /// <summary>
+                /// An FCAL in pulses as the FCAL box shows it: in ft3 when units index 1 is chosen,
+                /// else in pulses, with two decimals.
+                /// </summary>
+                private string FCALText(float a_fCal)
+                {
+                    return comboFCALUnits.SelectedIndex.Equals(1) ? DataUnitsType.ConvertUnits(a_fCal, DataUnitsEnum.DATAUNITS_PULSES_COUNT, DataUnitsEnum.DATAUNITS_C).ToString("F2") : a_fCal.ToString("F2");
                 }
 
                 private void label1_TextChanged(object sender, EventArgs e)
