@@ -114,7 +114,7 @@ namespace DalleRex
 			        // 
 			        resources.ApplyResources(this.textFlowTotalIndex, "textFlowTotalIndex");
 			        this.textFlowTotalIndex.Name = "textFlowTotalIndex";
-			        this.textFlowTotalIndex.Validated += new System.EventHandler(this.textFlowTotalIndex_TextChanged);
+			        this.textFlowTotalIndex.Validated += new System.EventHandler(this.textFlowTotalIndex_Validated);
 			        this.textFlowTotalIndex.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.keyTextIntValidate);
 			        // 
 			        // labelFlowTotalIndex
@@ -404,7 +404,7 @@ namespace DalleRex
 			        e.Handled = PWKeyPress.Validate((ComboBox) sender, e.KeyChar);
 		        }
 
-                private void textFlowTotalIndex_TextChanged(object sender, System.EventArgs e)
+                private void textFlowTotalIndex_Validated(object sender, System.EventArgs e)
                 {
                     double newtotalRollOverValue;
                     if (!double.TryParse(textFlowTotalIndex.Text, out newtotalRollOverValue))

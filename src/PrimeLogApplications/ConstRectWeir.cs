@@ -178,7 +178,7 @@ namespace DalleRex.PrimeLogApplications
 			this.textB.Visible = ((bool)(resources.GetObject("textB.Visible")));
 			this.textB.WordWrap = ((bool)(resources.GetObject("textB.WordWrap")));
 			this.textB.KeyPress += new System.Windows.Forms.KeyPressEventHandler(keyFPValidate);
-			this.textB.Validated += new System.EventHandler(textB_TextChanged);
+			this.textB.Validated += new System.EventHandler(textB_Validated);
 			// 
 			// labelHMinUnits
 			// 
@@ -251,7 +251,7 @@ namespace DalleRex.PrimeLogApplications
 			this.textHMin.Visible = ((bool)(resources.GetObject("textHMin.Visible")));
 			this.textHMin.WordWrap = ((bool)(resources.GetObject("textHMin.WordWrap")));
 			this.textHMin.KeyPress += new System.Windows.Forms.KeyPressEventHandler(keyFPValidate);
-			this.textHMin.Validated += new System.EventHandler(textHMin_TextChanged);
+			this.textHMin.Validated += new System.EventHandler(textHMin_Validated);
 			// 
 			// labelHMaxUnits
 			// 
@@ -347,7 +347,7 @@ namespace DalleRex.PrimeLogApplications
 			this.textp.Visible = ((bool)(resources.GetObject("textp.Visible")));
 			this.textp.WordWrap = ((bool)(resources.GetObject("textp.WordWrap")));
 			this.textp.KeyPress += new System.Windows.Forms.KeyPressEventHandler(keyFPValidate);
-			this.textp.Validated += new System.EventHandler(textp_TextChanged);
+			this.textp.Validated += new System.EventHandler(textp_Validated);
 			// 
 			// textHMax
 			// 
@@ -374,7 +374,7 @@ namespace DalleRex.PrimeLogApplications
 			this.textHMax.Visible = ((bool)(resources.GetObject("textHMax.Visible")));
 			this.textHMax.WordWrap = ((bool)(resources.GetObject("textHMax.WordWrap")));
 			this.textHMax.KeyPress += new System.Windows.Forms.KeyPressEventHandler(keyFPValidate);
-			this.textHMax.Validated += new System.EventHandler(textHMax_TextChanged);
+			this.textHMax.Validated += new System.EventHandler(textHMax_Validated);
 			// 
 			// pictureBox1
 			// 
@@ -446,7 +446,7 @@ namespace DalleRex.PrimeLogApplications
 			this.textbb.Visible = ((bool)(resources.GetObject("textbb.Visible")));
 			this.textbb.WordWrap = ((bool)(resources.GetObject("textbb.WordWrap")));
 			this.textbb.KeyPress += new System.Windows.Forms.KeyPressEventHandler(keyFPValidate);
-			this.textbb.Validated += new System.EventHandler(textbb_TextChanged);
+			this.textbb.Validated += new System.EventHandler(textbb_Validated);
 			// 
 			// ConstRectWeir
 			// 
@@ -522,7 +522,7 @@ namespace DalleRex.PrimeLogApplications
 			e.Handled = PWKeyPress.Validate(((TextBox) sender).Text,e.KeyChar,true);
 		}
 		
-		private void textB_TextChanged(object sender, System.EventArgs e)
+		private void textB_Validated(object sender, System.EventArgs e)
 		{
 			// An empty box leaves the model value unchanged, and the refresh below then writes the
 			// old value back into the box. So does a box that still shows the model value, whose
@@ -533,7 +533,7 @@ namespace DalleRex.PrimeLogApplications
 			PopulateControl();
 		} 
 
-		private void textbb_TextChanged(object sender, System.EventArgs e)
+		private void textbb_Validated(object sender, System.EventArgs e)
 		{
 			if(textbb.Text != "" && textbb.Text != String.Format("{0,2:F2}", m_constRectWeir.NotchWidth))
 				m_constRectWeir.NotchWidth = LanguageConversion.NumberSeparatorFloat(textbb.Text);
@@ -541,7 +541,7 @@ namespace DalleRex.PrimeLogApplications
 			PopulateControl();
 		}
 
-		private void textp_TextChanged(object sender, System.EventArgs e)
+		private void textp_Validated(object sender, System.EventArgs e)
 		{
 			if(textp.Text != "" && textp.Text != String.Format("{0,2:F2}", m_constRectWeir.CrestHeight))
 				m_constRectWeir.CrestHeight = LanguageConversion.NumberSeparatorFloat(textp.Text);
@@ -549,7 +549,7 @@ namespace DalleRex.PrimeLogApplications
 			PopulateControl();
 		} 
 
-		private void textHMax_TextChanged(object sender, System.EventArgs e)
+		private void textHMax_Validated(object sender, System.EventArgs e)
 		{
 			if(textHMax.Text != "" && textHMax.Text != String.Format("{0,2:F2}", m_constRectWeir.MaxHead))
 				m_constRectWeir.MaxHead = LanguageConversion.NumberSeparatorFloat(textHMax.Text);
@@ -557,7 +557,7 @@ namespace DalleRex.PrimeLogApplications
 			PopulateControl();
 		} 
 
-		private void textHMin_TextChanged(object sender, System.EventArgs e)
+		private void textHMin_Validated(object sender, System.EventArgs e)
 		{
 			if(textHMin.Text != "" && textHMin.Text != String.Format("{0,2:F2}", m_constRectWeir.MinHead))
 				m_constRectWeir.MinHead = LanguageConversion.NumberSeparatorFloat(textHMin.Text);

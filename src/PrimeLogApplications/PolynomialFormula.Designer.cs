@@ -125,7 +125,7 @@ namespace DalleRex.PrimeLogApplications {
             textA.BackgroundImage = null;
             textA.Font = null;
             textA.Name = "textA";
-            textA.Validated += new System.EventHandler(textA_TextChanged);
+            textA.Validated += new System.EventHandler(textA_Validated);
             textA.KeyPress += new System.Windows.Forms.KeyPressEventHandler(keyFPValidate);
             // 
             // textB
@@ -136,7 +136,7 @@ namespace DalleRex.PrimeLogApplications {
             textB.BackgroundImage = null;
             textB.Font = null;
             textB.Name = "textB";
-            textB.Validated += new System.EventHandler(textB_TextChanged);
+            textB.Validated += new System.EventHandler(textB_Validated);
             textB.KeyPress += new System.Windows.Forms.KeyPressEventHandler(keyFPValidate);
             // 
             // textC
@@ -147,7 +147,7 @@ namespace DalleRex.PrimeLogApplications {
             textC.BackgroundImage = null;
             textC.Font = null;
             textC.Name = "textC";
-            textC.Validated += new System.EventHandler(textC_TextChanged);
+            textC.Validated += new System.EventHandler(textC_Validated);
             textC.KeyPress += new System.Windows.Forms.KeyPressEventHandler(keyFPValidate);
             // 
             // textD
@@ -158,7 +158,7 @@ namespace DalleRex.PrimeLogApplications {
             textD.BackgroundImage = null;
             textD.Font = null;
             textD.Name = "textD";
-            textD.Validated += new System.EventHandler(textD_TextChanged);
+            textD.Validated += new System.EventHandler(textD_Validated);
             textD.KeyPress += new System.Windows.Forms.KeyPressEventHandler(keyFPValidate);
             // 
             // textn
@@ -169,7 +169,7 @@ namespace DalleRex.PrimeLogApplications {
             textn.BackgroundImage = null;
             textn.Font = null;
             textn.Name = "textn";
-            textn.Validated += new System.EventHandler(textn_TextChanged);
+            textn.Validated += new System.EventHandler(textn_Validated);
             textn.KeyPress += new System.Windows.Forms.KeyPressEventHandler(keyFPValidate);
             // 
             // labelHMin
@@ -196,7 +196,7 @@ namespace DalleRex.PrimeLogApplications {
             textHMin.BackgroundImage = null;
             textHMin.Font = null;
             textHMin.Name = "textHMin";
-            textHMin.Validated += new System.EventHandler(textHMin_TextChanged);
+            textHMin.Validated += new System.EventHandler(textHMin_Validated);
             textHMin.KeyPress += new System.Windows.Forms.KeyPressEventHandler(keyFPValidate);
             // 
             // textHMax
@@ -207,7 +207,7 @@ namespace DalleRex.PrimeLogApplications {
             textHMax.BackgroundImage = null;
             textHMax.Font = null;
             textHMax.Name = "textHMax";
-            textHMax.Validated += new System.EventHandler(textHMax_TextChanged);
+            textHMax.Validated += new System.EventHandler(textHMax_Validated);
             textHMax.KeyPress += new System.Windows.Forms.KeyPressEventHandler(keyFPValidate);
             // 
             // labelHMinUnits
@@ -276,7 +276,7 @@ namespace DalleRex.PrimeLogApplications {
             e.Handled = DalleRex.CommonLib.PWKeyPress.Validate(((System.Windows.Forms.TextBox)sender).Text, e.KeyChar, true);
         }
 
-        private void textA_TextChanged(object sender, System.EventArgs e)
+        private void textA_Validated(object sender, System.EventArgs e)
         {
             if (textA.Text != "" && textA.Text != string.Format("{0,2:F2}", m_polynomialFormula.A))
             {
@@ -285,7 +285,7 @@ namespace DalleRex.PrimeLogApplications {
             PopulateControl();
         }
 
-        private void textB_TextChanged(object sender, System.EventArgs e)
+        private void textB_Validated(object sender, System.EventArgs e)
         {
             if (textB.Text != "" && textB.Text != string.Format("{0,2:F2}", m_polynomialFormula.B))
             {
@@ -294,7 +294,7 @@ namespace DalleRex.PrimeLogApplications {
             PopulateControl();
         }
 
-        private void textC_TextChanged(object sender, System.EventArgs e)
+        private void textC_Validated(object sender, System.EventArgs e)
         {
             if (textC.Text != "" && textC.Text != string.Format("{0,2:F2}", m_polynomialFormula.C))
             {
@@ -303,7 +303,7 @@ namespace DalleRex.PrimeLogApplications {
             PopulateControl();
         }
 
-        private void textD_TextChanged(object sender, System.EventArgs e)
+        private void textD_Validated(object sender, System.EventArgs e)
         {
             if (textD.Text != "" && textD.Text != string.Format("{0,2:F2}", m_polynomialFormula.D))
             {
@@ -312,7 +312,7 @@ namespace DalleRex.PrimeLogApplications {
             PopulateControl();
         }
 
-        private void textn_TextChanged(object sender, System.EventArgs e)
+        private void textn_Validated(object sender, System.EventArgs e)
         {
             if (textn.Text != "" && textn.Text != string.Format("{0,2:F2}", m_polynomialFormula.N))
             {
@@ -321,7 +321,7 @@ namespace DalleRex.PrimeLogApplications {
             PopulateControl();
         }
 
-        private void textHMin_TextChanged(object sender, System.EventArgs e)
+        private void textHMin_Validated(object sender, System.EventArgs e)
         {
             if (textHMin.Text != "" && textHMin.Text != string.Format("{0,2:F2}", m_polynomialFormula.MinHead))
             {
@@ -330,7 +330,7 @@ namespace DalleRex.PrimeLogApplications {
             PopulateControl();
         }
 
-        private void textHMax_TextChanged(object sender, System.EventArgs e)
+        private void textHMax_Validated(object sender, System.EventArgs e)
         {
             if (textHMax.Text != "" && textHMax.Text != string.Format("{0,2:F2}", m_polynomialFormula.MaxHead))
             {

@@ -58,7 +58,7 @@ namespace DalleRex.PrimeLogApplications {
             textFlowRate.BackgroundImage = null;
             textFlowRate.Font = null;
             textFlowRate.Name = "textFlowRate";
-            textFlowRate.Validated += new System.EventHandler(textFlowRate_TextChanged);
+            textFlowRate.Validated += new System.EventHandler(textFlowRate_Validated);
             textFlowRate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.keyFPValidate);
             // 
             // labelFlowRateUnits
@@ -119,7 +119,7 @@ namespace DalleRex.PrimeLogApplications {
             e.Handled = DalleRex.CommonLib.PWKeyPress.Validate((System.Windows.Forms.TextBox) sender, e.KeyChar);
         }
 
-        private void textFlowRate_TextChanged(object sender, System.EventArgs e) {
+        private void textFlowRate_Validated(object sender, System.EventArgs e) {
             if (textFlowRate.Text != "" && textFlowRate.Text != string.Format("{0,2:F2}", m_Pump.FlowRate))
             {
                 m_Pump.FlowRate = DalleRex.CommonLib.LanguageConversion.NumberSeparatorFloat(

@@ -83,7 +83,7 @@ namespace DalleRex.PrimeLogApplications
             this.textHMax.BackgroundImage = null;
             this.textHMax.Font = null;
             this.textHMax.Name = "textHMax";
-            this.textHMax.Validated += new EventHandler(this.textHMax_TextChanged);
+            this.textHMax.Validated += new EventHandler(this.textHMax_Validated);
             this.textHMax.KeyPress += new KeyPressEventHandler(this.keyFPValidate);
             this.textp.AccessibleDescription = null;
             this.textp.AccessibleName = null;
@@ -91,7 +91,7 @@ namespace DalleRex.PrimeLogApplications
             this.textp.BackgroundImage = null;
             this.textp.Font = null;
             this.textp.Name = "textp";
-            this.textp.Validated += new EventHandler(this.textp_TextChanged);
+            this.textp.Validated += new EventHandler(this.textp_Validated);
             this.textp.KeyPress += new KeyPressEventHandler(this.keyFPValidate);
             this.label1.AccessibleDescription = null;
             this.label1.AccessibleName = null;
@@ -129,7 +129,7 @@ namespace DalleRex.PrimeLogApplications
             this.textHMin.BackgroundImage = null;
             this.textHMin.Font = null;
             this.textHMin.Name = "textHMin";
-            this.textHMin.Validated += new EventHandler(this.textHMin_TextChanged);
+            this.textHMin.Validated += new EventHandler(this.textHMin_Validated);
             this.textHMin.KeyPress += new KeyPressEventHandler(this.keyFPValidate);
             this.label6.AccessibleDescription = null;
             this.label6.AccessibleName = null;
@@ -143,7 +143,7 @@ namespace DalleRex.PrimeLogApplications
             this.textB.BackgroundImage = null;
             this.textB.Font = null;
             this.textB.Name = "textB";
-            this.textB.Validated += new EventHandler(this.textB_TextChanged);
+            this.textB.Validated += new EventHandler(this.textB_Validated);
             this.textB.KeyPress += new KeyPressEventHandler(this.keyFPValidate);
             this.label7.AccessibleDescription = null;
             this.label7.AccessibleName = null;
@@ -164,7 +164,7 @@ namespace DalleRex.PrimeLogApplications
             this.textTheta.BackgroundImage = null;
             this.textTheta.Font = null;
             this.textTheta.Name = "textTheta";
-            this.textTheta.Validated += new EventHandler(this.textTheta_TextChanged);
+            this.textTheta.Validated += new EventHandler(this.textTheta_Validated);
             this.textTheta.KeyPress += new KeyPressEventHandler(this.keyFPValidate);
             this.label8.AccessibleDescription = null;
             this.label8.AccessibleName = null;
@@ -242,7 +242,7 @@ namespace DalleRex.PrimeLogApplications
         /// and repopulating puts the old value back. So does a box that still shows the stored
         /// value, whose further decimals are kept.
         /// </summary>
-        private void textB_TextChanged(object sender, EventArgs e)
+        private void textB_Validated(object sender, EventArgs e)
         {
             if (this.textB.Text != "" && this.textB.Text != string.Format("{0,2:F2}", m_vNotchWeir.ChannelWidth))
             {
@@ -251,7 +251,7 @@ namespace DalleRex.PrimeLogApplications
             this.PopulateControl();
         }
 
-        private void textTheta_TextChanged(object sender, EventArgs e)
+        private void textTheta_Validated(object sender, EventArgs e)
         {
             if (this.textTheta.Text != "" && this.textTheta.Text != string.Format("{0,2:F2}", m_vNotchWeir.NotchAngle))
             {
@@ -263,7 +263,7 @@ namespace DalleRex.PrimeLogApplications
         /// <summary>
         /// Changing crest height also refreshes the max head ratio through PopulateControl.
         /// </summary>
-        private void textp_TextChanged(object sender, EventArgs e)
+        private void textp_Validated(object sender, EventArgs e)
         {
             if (this.textp.Text != "" && this.textp.Text != string.Format("{0,2:F2}", m_vNotchWeir.CrestHeight))
             {
@@ -272,7 +272,7 @@ namespace DalleRex.PrimeLogApplications
             this.PopulateControl();
         }
 
-        private void textHMax_TextChanged(object sender, EventArgs e)
+        private void textHMax_Validated(object sender, EventArgs e)
         {
             if (this.textHMax.Text != "" && this.textHMax.Text != string.Format("{0,2:F2}", m_vNotchWeir.MaxHead))
             {
@@ -281,7 +281,7 @@ namespace DalleRex.PrimeLogApplications
             this.PopulateControl();
         }
 
-        private void textHMin_TextChanged(object sender, EventArgs e)
+        private void textHMin_Validated(object sender, EventArgs e)
         {
             if (this.textHMin.Text != "" && this.textHMin.Text != string.Format("{0,2:F2}", m_vNotchWeir.MinHead))
             {

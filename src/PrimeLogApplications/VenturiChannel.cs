@@ -141,7 +141,7 @@ namespace DalleRex.PrimeLogApplications {
 			this.textCv.BackgroundImage = null;
 			this.textCv.Font = null;
 			this.textCv.Name = "textCv";
-			this.textCv.Validated += new System.EventHandler(this.textCv_TextChanged);
+			this.textCv.Validated += new System.EventHandler(this.textCv_Validated);
 			this.textCv.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.keyFPValidate);
 			// 
 			// textCd
@@ -152,7 +152,7 @@ namespace DalleRex.PrimeLogApplications {
 			this.textCd.BackgroundImage = null;
 			this.textCd.Font = null;
 			this.textCd.Name = "textCd";
-			this.textCd.Validated += new System.EventHandler(this.textCd_TextChanged);
+			this.textCd.Validated += new System.EventHandler(this.textCd_Validated);
 			this.textCd.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.keyFPValidate);
 			// 
 			// textb
@@ -163,7 +163,7 @@ namespace DalleRex.PrimeLogApplications {
 			this.textb.BackgroundImage = null;
 			this.textb.Font = null;
 			this.textb.Name = "textb";
-			this.textb.Validated += new System.EventHandler(this.textb_TextChanged);
+			this.textb.Validated += new System.EventHandler(this.textb_Validated);
 			this.textb.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.keyFPValidate);
 			// 
 			// textHMin
@@ -174,7 +174,7 @@ namespace DalleRex.PrimeLogApplications {
 			this.textHMin.BackgroundImage = null;
 			this.textHMin.Font = null;
 			this.textHMin.Name = "textHMin";
-			this.textHMin.Validated += new System.EventHandler(this.textHMin_TextChanged);
+			this.textHMin.Validated += new System.EventHandler(this.textHMin_Validated);
 			this.textHMin.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.keyFPValidate);
 			// 
 			// textHMax
@@ -185,7 +185,7 @@ namespace DalleRex.PrimeLogApplications {
 			this.textHMax.BackgroundImage = null;
 			this.textHMax.Font = null;
 			this.textHMax.Name = "textHMax";
-			this.textHMax.Validated += new System.EventHandler(this.textHMax_TextChanged);
+			this.textHMax.Validated += new System.EventHandler(this.textHMax_Validated);
 			this.textHMax.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.keyFPValidate);
 			// 
 			// labelHMinUnits
@@ -266,10 +266,10 @@ namespace DalleRex.PrimeLogApplications {
 		}
 
 		/// <summary>
-		/// Despite the name, this is wired to Validated, not TextChanged. It commits only when
-		/// focus leaves, which avoids parsing partial input on every keystroke.
+		/// Runs on Validated, so it commits only when focus leaves, which avoids parsing partial
+		/// input on every keystroke.
 		/// </summary>
-		private void textCv_TextChanged(object sender, System.EventArgs e) {
+		private void textCv_Validated(object sender, System.EventArgs e) {
 			// An empty box keeps the previous coefficient, and the repopulate that follows
 			// restores its text. A box that still shows the coefficient keeps it with its full value.
 			if (textCv.Text != "" && textCv.Text != String.Format("{0,2:F2}", m_venturiChannel.CoeffInVel)) {
@@ -280,28 +280,28 @@ namespace DalleRex.PrimeLogApplications {
 			PopulateControl();
 		}
 
-		private void textCd_TextChanged(object sender, System.EventArgs e) {
+		private void textCd_Validated(object sender, System.EventArgs e) {
 			if (textCd.Text != "" && textCd.Text != String.Format("{0,2:F2}", m_venturiChannel.CoeffWallFric)) {
 				m_venturiChannel.CoeffWallFric = CommonLib.LanguageConversion.NumberSeparatorFloat(textCd.Text);
 			}
 			PopulateControl();
 		}
 
-		private void textb_TextChanged(object sender, System.EventArgs e) {
+		private void textb_Validated(object sender, System.EventArgs e) {
 			if (textb.Text != "" && textb.Text != String.Format("{0,2:F2}", m_venturiChannel.ChannelWidth)) {
 				m_venturiChannel.ChannelWidth = CommonLib.LanguageConversion.NumberSeparatorFloat(textb.Text);
 			}
 			PopulateControl();
 		}
 
-		private void textHMin_TextChanged(object sender, System.EventArgs e) {
+		private void textHMin_Validated(object sender, System.EventArgs e) {
 			if (textHMin.Text != "" && textHMin.Text != String.Format("{0,2:F2}", m_venturiChannel.MinHead)) {
 				m_venturiChannel.MinHead = CommonLib.LanguageConversion.NumberSeparatorFloat(textHMin.Text);
 			}
 			PopulateControl();
 		}
 
-		private void textHMax_TextChanged(object sender, System.EventArgs e) {
+		private void textHMax_Validated(object sender, System.EventArgs e) {
 			if (textHMax.Text != "" && textHMax.Text != String.Format("{0,2:F2}", m_venturiChannel.MaxHead)) {
 				m_venturiChannel.MaxHead = CommonLib.LanguageConversion.NumberSeparatorFloat(textHMax.Text);
 			}
