@@ -276,12 +276,12 @@ namespace DalleRex
 				m_objTextItem = new ArrayList(128);
 				for (int ii = 0; ii < 128; ii++)
 				{
-					float nHeight		= objLookupTable.Height[ii];
-					float nFlow			= objLookupTable.Flow[ii];
+					float fHeight		= objLookupTable.Height[ii];
+					float fFlow			= objLookupTable.Flow[ii];
 					// Values are kept as strings with 4 decimals. For example, 1.5 becomes
 					// "1.5000". Grid edits change these strings, not the document, until SetTable
 					// runs.
-					m_objTextItem.Add(new Item((ii+1).ToString(), nHeight.ToString("F4"), nFlow.ToString("F4")));
+					m_objTextItem.Add(new Item((ii+1).ToString(), fHeight.ToString("F4"), fFlow.ToString("F4")));
 				}
 				
 				dataGrid1.DataSource = CreateLookUpTableGrid();

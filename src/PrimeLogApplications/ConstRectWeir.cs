@@ -499,8 +499,8 @@ namespace DalleRex.PrimeLogApplications
 			if(m_constRectWeir.CrestHeight != 0)
 			{
 				// MaxHead / CrestHeight, e.g. 0.30 / 0.60 gives 0.50, shown as "0.50".
-				float fp = m_constRectWeir.MaxHead / m_constRectWeir.CrestHeight;
-				textHMax_p.Text = String.Format("{0,2:F2}", fp);
+				float hMax_p = m_constRectWeir.MaxHead / m_constRectWeir.CrestHeight;
+				textHMax_p.Text = String.Format("{0,2:F2}", hMax_p);
 			}
 			else
 			{

@@ -19,11 +19,11 @@ namespace DalleRex.PrimeLogApplications {
             // This call is required by the Windows.Forms Designer.
             InitializeComponent();
 
-            double[] d = new double[3] {0.1, 0.2, 0.5};
+            double[] heightsPerTip = new double[3] {0.1, 0.2, 0.5};
 
-            foreach (double f in d)
+            foreach (double heightPerTip in heightsPerTip)
             {
-                this.cboHeightPerTip.Items.Add(f.ToString("F1"));
+                this.cboHeightPerTip.Items.Add(heightPerTip.ToString("F1"));
             }
         }
         /// <summary> 

@@ -214,8 +214,8 @@ namespace DalleRex.PrimeLogApplications
             if (this.m_vNotchWeir.CrestHeight != 0f)
             {
                 // For example, a max head of 0.30 over a crest height of 0.15 shows as 2.00.
-                float num = this.m_vNotchWeir.MaxHead / this.m_vNotchWeir.CrestHeight;
-                this.textHMax_p.Text = string.Format("{0,2:F2}", num);
+                float hMax_p = this.m_vNotchWeir.MaxHead / this.m_vNotchWeir.CrestHeight;
+                this.textHMax_p.Text = string.Format("{0,2:F2}", hMax_p);
             }
             else
             {
