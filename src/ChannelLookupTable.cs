@@ -288,7 +288,7 @@ namespace DalleRex
 				
 				// Rebinding to the ArrayList replaces the DataTable source, so edits land in the
 				// Item objects that SetTable reads.
-				dataGrid1.SetDataBinding( (object)m_objTextItem, null );
+				dataGrid1.SetDataBinding( m_objTextItem, null );
 				// Walks the grid's child controls and hooks number filtering onto each text-box
 				// editor.
 				Control ctrGrid = dataGrid1.GetNextControl(null,true);
