@@ -276,10 +276,10 @@ namespace DalleRex
                     String[] astrItems = new String[nFMArrayCount];
                     for (ii = 0; ii < nFMArrayCount; ii++)
                     {
-                        // On channel B only meters whose type index is 1 are listed, and of those
+                        // On channel B only pulse meters are listed, and of those
                         // the sensors matched by SocamMeineckeOPTOSensor are left out. Channel A
                         // lists every meter.
-                        if ((!a_bolChannelB) || (PLUtility.Instance.IndexToMeterType(ii) == 1))
+                        if ((!a_bolChannelB) || (PLUtility.Instance.IndexToMeterType(ii) == PLUtility.PulseMeter))
                         {
                             if (!(a_bolChannelB && PLUtility.Instance.SocamMeineckeOPTOSensor(PLUtility.Instance.FlowMeter[ii].SensorDescription)))
                                 astrItems[nCount++] = PLUtility.Instance.FlowMeter[ii].SensorDescription;

@@ -8,7 +8,7 @@ namespace DalleRex.PrimeLogControl
     public class PLUtility
     {
         /// <summary>Meter type of the pulse meters, which channel B also takes.</summary>
-        private const int PulseMeter = 1;
+        public const int PulseMeter = 1;
         /// <summary>Meter type of the serial integrator meters.</summary>
         private const int SerialIntegratorMeter = 2;
 
