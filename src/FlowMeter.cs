@@ -440,7 +440,7 @@ namespace DalleRex
 		        }
 
 		        /// <summary>
-        		/// Keypress event - Restrict to real numbers. 
+        		/// Keypress event - Restrict to whole numbers. 
 		        /// </summary>
 		        private void keyTextIntValidate(object sender, System.Windows.Forms.KeyPressEventArgs e)
                 {
