@@ -512,11 +512,9 @@ namespace DalleRex
                     switch (comboFCALUnits.SelectedIndex)
                     {
                         case 0:
-                            comboFCal.Text = m_flowMeter.FCAL.ToString("F2");
-                            break;
                         case 1:
                             // The stored FCAL stays in pulses; only the shown text is converted.
-                            comboFCal.Text = DataUnitsType.ConvertUnits(m_flowMeter.FCAL, DataUnitsEnum.DATAUNITS_PULSES_COUNT, DataUnitsEnum.DATAUNITS_C).ToString("F2");
+                            comboFCal.Text = FCALText(m_flowMeter.FCAL);
                             break;
                         default:
                             break;
