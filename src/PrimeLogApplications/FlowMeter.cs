@@ -463,7 +463,7 @@ namespace DalleRex
 				        // zero becomes 0.1, which keeps the same rule PopulateControl applies to a
 				        // zero FCAL.
 				        double dValue = 0.0;
-				        if (double.TryParse(comboFCal.Text, out dValue))
+				        if (LanguageConversion.TryNumberSeparatorDouble(comboFCal.Text, out dValue))
 				        {
 					        if (dValue == 0)
 						        comboFCal.Text = "0.1";
